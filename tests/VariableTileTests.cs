@@ -40,17 +40,17 @@ namespace FoodLight.VariableTemplate.Tests
       [Fact]
       public void GridSizesEachTileFromItsItemThenPreparesIt()
       {
-          object[] items =
+          (object Item, int ColumnSpan, int RowSpan)[] tiles =
           {
-              new SampleDataItem { UniqueId = "DishSmall1", ColSpan = 1, RowSpan = 2 },
-              new CategoryDataItem { UniqueId = "DishSmall2", ColSpan = 3, RowSpan = 4 },
+              (new SampleDataItem { UniqueId = "DishSmall1", ColSpan = 1, RowSpan = 2 }, 1, 2),
+              (new CategoryDataItem { UniqueId = "DishSmall2", ColSpan = 3, RowSpan = 4 }, 3, 4),
           };
-          for (int i = 0; i < items.Length; i++)
+          foreach ((object item, int columnSpan, int rowSpan) in tiles)
           {
-              GridViewItem container = Realise(items[i]);
-              Assert.Equal(2 * i + 1, container.GetValue(VariableSizedWrapGrid.ColumnSpanProperty));
-              Assert.Equal(2 * i + 2, container.GetValue(VariableSizedWrapGrid.RowSpanProperty));
-              Assert.Same(items[i], container.Content);
+              GridViewItem container = Realise(item);
+              Assert.Equal(columnSpan, container.GetValue(VariableSizedWrapGrid.ColumnSpanProperty));
+              Assert.Equal(rowSpan, container.GetValue(VariableSizedWrapGrid.RowSpanProperty));
+              Assert.Same(item, container.Content);
               Assert.Same(selector.DishSmallTemplate, container.ContentTemplate);
           }
       }
