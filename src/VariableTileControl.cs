@@ -20,8 +20,7 @@ namespace FoodLight.VariableTemplate
               SampleDataItem SampleItem = item as SampleDataItem;
               element.SetValue(VariableSizedWrapGrid.ColumnSpanProperty, SampleItem.ColSpan);
               element.SetValue(VariableSizedWrapGrid.RowSpanProperty, SampleItem.RowSpan);
-              // Spans are set before the base call; any other item type skips the base preparation
-              // entirely.
+              // Spans are set before the base call; any other item type is prepared by the base alone.
               base.PrepareContainerForItemOverride(element, item); 
               return;
           }
@@ -31,7 +30,9 @@ namespace FoodLight.VariableTemplate
               element.SetValue(VariableSizedWrapGrid.ColumnSpanProperty, CategoryItem.ColSpan);
               element.SetValue(VariableSizedWrapGrid.RowSpanProperty, CategoryItem.RowSpan);
               base.PrepareContainerForItemOverride(element, item);
+              return;
           }
+          base.PrepareContainerForItemOverride(element, item);
       }
     }
 }

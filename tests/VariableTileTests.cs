@@ -90,12 +90,13 @@ namespace FoodLight.VariableTemplate.Tests
       }
 
       [Fact]
-      public void GridLeavesAnItemOfAnotherTypeUnsizedAndUnprepared()
+      public void GridLeavesAnItemOfAnotherTypeUnsizedButPreparesIt()
       {
-          GridViewItem container = Realise(new OtherItem { UniqueId = "Recipes1", ColSpan = 2, RowSpan = 2 });
+          OtherItem item = new OtherItem { UniqueId = "Recipes1", ColSpan = 2, RowSpan = 2 };
+          GridViewItem container = Realise(item);
           Assert.Null(container.GetValue(VariableSizedWrapGrid.ColumnSpanProperty));
           Assert.Null(container.GetValue(VariableSizedWrapGrid.RowSpanProperty));
-          Assert.Null(container.Content);
+          Assert.Same(item, container.Content);
       }
     }
 }
