@@ -38,8 +38,8 @@ namespace FoodLight.VariableTemplate
               {
                   if (item.GetType() == typeof(SampleDataItem))
                   {
-                      // A UniqueId of "RecipesX" takes the big recipe template even though
-                      // "RpsSmall" is checked later; a null UniqueId throws here.
+                      // A UniqueId of "RecipesX" takes the big recipe template because
+                      // "Recipes" is checked first; a null UniqueId throws here.
                       if ((item as SampleDataItem).UniqueId.StartsWith("Recipes"))
                           return RecipesBigTemplate;
                       else if ((item as SampleDataItem).UniqueId.StartsWith("RpsSmall"))
