@@ -30,8 +30,7 @@ namespace FoodLight.VariableTemplate
       protected override DataTemplate SelectTemplateCore(object item, DependencyObject container)
       {
 
-          FrameworkElement ctrlContainer = container as FrameworkElement;
-          if (ctrlContainer != null)
+          if (container is FrameworkElement)
           { 
               // A null item or a container that is not a FrameworkElement gets the base template.
               if (item != null)
